@@ -1,0 +1,60 @@
+using System;
+using GoogleMobileAds.Api;
+using UnityEngine;
+
+/// <summary>
+/// Loads an interstitial at start when enabled and shows it as soon as loading completes.
+/// </summary>
+public class AdmobManager : MonoBehaviour {
+
+    public bool showBanner;
+    public bool showInterstitial;
+    public string bannerId;
+    public string interstitialId;
+
+    private InterstitialAd interstitialAd;
+
+    void Start()
+    {
+        if (showInterstitial) {
+            InitInterstital();
+        }
+    }
+
+    void Update()
+    {
+    }
+
+    private void InitInterstital()
+    {
+        AdRequest request = makeRequest();
+        interstitialAd = new InterstitialAd(interstitialId);
+        interstitialAd.LoadAd(request);
+        // Every successful load shows the ad right away.
+        interstitialAd.AdLoaded += ShowInterstitalAd;
+    }
+
+
+    public void ShowInterstitalAd(object sender, EventArgs events)
+    {
+        // The handler is public, so it checks loading before Show.
+        if (interstitialAd.IsLoaded()) {
+            interstitialAd.Show();
+        }
+    }
+
+    private void InitBanner()
+    {
+        BannerView banner = new BannerView(bannerId, AdSize.SmartBanner, AdPosition.Top);
+        AdRequest request = makeRequest();
+        banner.LoadAd(request);
+    }
+
+    private AdRequest makeRequest()
+    {
+        AdRequest request = new AdRequest.Builder()
+            .AddTestDevice("YOUR_TEST_DEVICE_ID")
+            .Build();
+        return request;
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ResetButton : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnMouseUp()
+    {
+        // Resets every active object tagged Item; each must carry an Item component.
+        GameObject[] gameObectes = GameObject.FindGameObjectsWithTag("Item");
+        foreach (GameObject gameObj in gameObectes)
+        {
+            gameObj.GetComponent<Item>().Clear();
+        }
+    }
+}
