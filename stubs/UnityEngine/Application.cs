@@ -86,7 +86,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        static string dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DressUp");
+        static string dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "DressUp");
 
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static string loadedLevelName { get; internal set; }
