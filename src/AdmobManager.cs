@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 
 /// <summary>
-/// Loads an interstitial at start when enabled and shows it as soon as loading completes.
+/// At start, shows a banner and loads an interstitial, each when enabled, and shows the interstitial as soon as loading completes.
 /// </summary>
 public class AdmobManager : MonoBehaviour {
 
@@ -16,6 +16,9 @@ public class AdmobManager : MonoBehaviour {
 
     void Start()
     {
+        if (showBanner) {
+            InitBanner();
+        }
         if (showInterstitial) {
             InitInterstital();
         }

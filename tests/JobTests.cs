@@ -83,6 +83,30 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void AdmobShowsTheBannerAtStartAndTheInterstitialOnceLoaded()
+    {
+        Host.Load("Start");
+        Assert.Contains("AdMob banner test-banner shown: SmartBanner, Top", output.ToString());
+        Assert.DoesNotContain("interstitial test-interstitial", output.ToString());
+        Host.Frame();
+        Host.Frame();
+        Assert.Single(output.ToString().Split('\n'), line => line == "AdMob interstitial test-interstitial shown");
+    }
+
+    [Fact]
+    public void AdmobShowsNothingBeforeLoadingOrWhenOff()
+    {
+        Host.Load("InGame");
+        new GameObject("AdsOff").AddComponent<AdmobManager>();
+        Host.Frame();
+        Host.Frame();
+        Assert.DoesNotContain("AdMob", output.ToString());
+        Host.Load("Start");
+        GameObject.Find("Ads").GetComponent<AdmobManager>().ShowInterstitalAd(null, EventArgs.Empty);
+        Assert.DoesNotContain("AdMob interstitial", output.ToString());
+    }
+
+    [Fact]
     public void NextCyclesTheSlotAndSavesItsIndex()
     {
         Host.Load("InGame");
