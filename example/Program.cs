@@ -29,7 +29,7 @@ while (!Host.quitted && (line = Console.ReadLine()) != null)
     switch (words.Length == 0 ? "" : words[0])
     {
         case "click" when target != null:
-            Scenes.Press(target);
+            Host.Press(target);
             break;
         case "call" when target != null && words.Length > 2:
             target.SendMessage(words[2]);

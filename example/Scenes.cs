@@ -14,15 +14,6 @@ public static class Scenes
     }
 
     /// <summary>
-    /// A touch on the object: the press, then the release.
-    /// </summary>
-    public static void Press(GameObject target)
-    {
-        target.SendMessage("OnMouseDown");
-        target.SendMessage("OnMouseUp");
-    }
-
-    /// <summary>
     /// The scene's name, then name=sprite for each visible sprite, with its scale where it isn't 1.
     /// </summary>
     public static string Describe()

@@ -34,7 +34,7 @@ public class JobTests : IDisposable
 
     static void Click(string name)
     {
-        Scenes.Press(GameObject.Find(name));
+        Host.Press(GameObject.Find(name));
         Host.Frame();
     }
 

@@ -25,6 +25,13 @@ namespace UnityEngine
             get { return GameObject.scene.Where(o => o.active); }
         }
 
+        // A touch on the object: the press, then the release.
+        public static void Press(GameObject target)
+        {
+            target.SendMessage("OnMouseDown");
+            target.SendMessage("OnMouseUp");
+        }
+
         public static void Back()
         {
             backNext = true;
