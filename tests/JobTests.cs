@@ -171,8 +171,7 @@ public class JobTests : IDisposable
         Assert.Contains("Shutter plays", output.ToString());
         string path = TakePhotoHelper.getSavedPhotoPath();
         Assert.StartsWith(Application.persistentDataPath + "/DressUp_", path);
-        Texture2D photo = new Texture2D(0, 0, TextureFormat.ARGB32, false);
-        photo.LoadImage(File.ReadAllBytes(path));
+        Texture2D photo = Utils.GetImage(path).texture;
         Assert.Equal((1080, 1200), (photo.width, photo.height));
         Assert.Equal(Constants.LOAD_GAME_STATE, PlayerPrefs.GetInt(Constants.GAME_STATE));
         Assert.Equal("Sharing", Application.loadedLevelName);
