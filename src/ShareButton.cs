@@ -34,7 +34,7 @@ public class ShareButton : MonoBehaviour {
     }
 
     /// <summary>
-    /// Builds an ACTION_SEND intent carrying the JPEG as a stream and starts it from Unity's
+    /// Builds an ACTION_SEND intent carrying the PNG as a stream and starts it from Unity's
     /// current activity.
     /// </summary>
     void AndroidSharing(string filePath)
@@ -47,7 +47,7 @@ public class ShareButton : MonoBehaviour {
         AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + filePath);
 
         intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
-        intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+        intentObject.Call<AndroidJavaObject>("setType", "image/png");
         AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         // startActivity needs the running activity, exposed as UnityPlayer.currentActivity.
         AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");

@@ -207,7 +207,7 @@ public class JobTests : IDisposable
         Click("Share");
         string path = TakePhotoHelper.getSavedPhotoPath();
         Assert.Contains("startActivity(android.content.Intent { setAction(android.content.Intent.ACTION_SEND); "
-            + "putExtra(android.content.Intent.EXTRA_STREAM, android.net.Uri.parse(file://" + path + ")); setType(image/jpeg) })", output.ToString());
+            + "putExtra(android.content.Intent.EXTRA_STREAM, android.net.Uri.parse(file://" + path + ")); setType(image/png) })", output.ToString());
     }
 
     [Theory]
