@@ -20,7 +20,7 @@ public class AdmobManager : MonoBehaviour {
             InitBanner();
         }
         if (showInterstitial) {
-            InitInterstital();
+            InitInterstitial();
         }
     }
 
@@ -28,17 +28,17 @@ public class AdmobManager : MonoBehaviour {
     {
     }
 
-    private void InitInterstital()
+    private void InitInterstitial()
     {
         AdRequest request = makeRequest();
         interstitialAd = new InterstitialAd(interstitialId);
         interstitialAd.LoadAd(request);
         // Every successful load shows the ad right away.
-        interstitialAd.AdLoaded += ShowInterstitalAd;
+        interstitialAd.AdLoaded += ShowInterstitialAd;
     }
 
 
-    public void ShowInterstitalAd(object sender, EventArgs events)
+    public void ShowInterstitialAd(object sender, EventArgs events)
     {
         // The handler is public, so it checks loading before Show.
         if (interstitialAd.IsLoaded()) {

@@ -14,8 +14,8 @@ public class ResetButton : MonoBehaviour {
     void OnMouseUp()
     {
         // Resets every active object tagged Item; each must carry an Item component.
-        GameObject[] gameObectes = GameObject.FindGameObjectsWithTag("Item");
-        foreach (GameObject gameObj in gameObectes)
+        GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("Item");
+        foreach (GameObject gameObj in gameObjects)
         {
             gameObj.GetComponent<Item>().Clear();
         }

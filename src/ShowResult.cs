@@ -9,7 +9,7 @@ public class ShowResult : MonoBehaviour {
 	void Start () {
         
         // An orthographic camera shows twice its orthographicSize in world units vertically.
-        float heigthLimit = 2 * Camera.main.orthographicSize;
+        float heightLimit = 2 * Camera.main.orthographicSize;
 		screenshot = TakePhotoHelper.GetPhoto();
         
         SpriteRenderer spriteRenderer = this.gameObject.GetComponent<SpriteRenderer>();
@@ -17,9 +17,9 @@ public class ShowResult : MonoBehaviour {
         
         // Fits the picture to 65% of the visible height, since GetImage makes sprites at one pixel
         // per unit. Example: size 5 and texture height 1280 give 6.5 / 1280 ≈ 0.0051.
-        float scale = (heigthLimit * 0.65f) / screenshot.texture.height;
+        float scale = (heightLimit * 0.65f) / screenshot.texture.height;
         
-        Debug.Log("---> " + heigthLimit);
+        Debug.Log("---> " + heightLimit);
         this.gameObject.transform.localScale = new Vector3(scale, scale, scale);
         
         Debug.Log("Sprite: " + spriteRenderer.sprite.bounds.size.x + "/" + spriteRenderer.sprite.bounds.size.y);

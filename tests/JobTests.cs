@@ -102,7 +102,7 @@ public class JobTests : IDisposable
         Host.Frame();
         Assert.DoesNotContain("AdMob", output.ToString());
         Host.Load("Start");
-        GameObject.Find("Ads").GetComponent<AdmobManager>().ShowInterstitalAd(null, EventArgs.Empty);
+        GameObject.Find("Ads").GetComponent<AdmobManager>().ShowInterstitialAd(null, EventArgs.Empty);
         Assert.DoesNotContain("AdMob interstitial", output.ToString());
     }
 
