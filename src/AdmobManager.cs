@@ -55,9 +55,8 @@ public class AdmobManager : MonoBehaviour {
 
     private AdRequest makeRequest()
     {
-        AdRequest request = new AdRequest.Builder()
+        return new AdRequest.Builder()
             .AddTestDevice("YOUR_TEST_DEVICE_ID")
             .Build();
-        return request;
     }
 }

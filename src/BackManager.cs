@@ -34,8 +34,7 @@ public class BackManager : MonoBehaviour {
         // Runs after the quit or load request; callback must carry InGameBackCallback.
         if (callback != null)
         {
-            InGameBackCallback inGame = callback.GetComponent<InGameBackCallback>();
-			inGame.OnBackPressed();
+            callback.GetComponent<InGameBackCallback>().OnBackPressed();
         }
     }
 }

@@ -17,7 +17,6 @@ public class ItemSelectorButton : MonoBehaviour {
     /// </summary>
     void OnMouseUp()
     {
-        Item itemGameObject = item.GetComponent<Item>();
-        itemGameObject.Next();
+        item.GetComponent<Item>().Next();
     }
 }

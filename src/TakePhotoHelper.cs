@@ -29,8 +29,7 @@ public class TakePhotoHelper  {
 			sourceRect.y = Screen.height - sourceRect.height;
 		}
 		
-		byte[] image = Utils.Capture(sourceRect);
-    	SavePhoto(image, folder);
+    	SavePhoto(Utils.Capture(sourceRect), folder);
 	}
 
 	
@@ -68,8 +67,7 @@ public class TakePhotoHelper  {
 
 	
 	public static Sprite GetPhoto() {
-		string path = PlayerPrefs.GetString("FILE_PATH");
-		return Utils.GetImage(path);
+		return Utils.GetImage(PlayerPrefs.GetString("FILE_PATH"));
 	}
 
 	public static string getSavedPhotoPath() {

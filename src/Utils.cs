@@ -10,8 +10,7 @@ public class Utils {
 		Texture2D texture = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 		texture.filterMode = FilterMode.Bilinear;
 		texture.LoadImage(bytes);
-		Sprite sprite = Sprite.Create(texture, new Rect(0,0,texture.width,texture.height), new Vector2(0.5f, 0.5f), 1.0f);
-		return sprite;
+		return Sprite.Create(texture, new Rect(0,0,texture.width,texture.height), new Vector2(0.5f, 0.5f), 1.0f);
 	}
 
 	public static byte[] Capture(Rect source) {
@@ -25,7 +24,6 @@ public class Utils {
     	screenShot.ReadPixels(source, 0, 0);
     	screenShot.Apply();
     	RenderTexture.active = temp;
-    	byte[] bytes = screenShot.EncodeToPNG();	
-    	return bytes;
+    	return screenShot.EncodeToPNG();
     }
 }
